@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel.Composition;
 using System.ComponentModel.Composition.Primitives;
 using System.ComponentModel.Composition.ReflectionModel;
+using System.Linq;
 using System.Reflection;
 /// <summary>
 /// Holds the import definitions for one cached part, built from stored metadata rather than from
@@ -17,9 +19,27 @@ CachingStub0.CreateImportDefinition(partDefinition, StandardDictionaryGeneratorS
 };
 }
 }
-
-
-
+/// <summary>
+/// Builds a stored metadata dictionary; the letter is the count of key and value pairs, kept in order.
+/// </summary>
+internal static class StandardDictionaryGeneratorStub {
+internal static IDictionary<string, object> c(string key0, object value0, string key1, object value1) {
+return new Dictionary<string, object> { { key0, value0 }, { key1, value1 } };
+}
+internal static IDictionary<string, object> d(string key0, object value0, string key1, object value1, string key2, object value2) {
+var dictionary = c(key0, value0, key1, value1);
+dictionary.Add(key2, value2);
+return dictionary;
+}
+}
+/// <summary>
+/// Creates a property import from stored metadata; its accessors are resolved by token only when MEF first asks for them.
+/// </summary>
+internal static class CachingStub0 {
+internal static ImportDefinition CreateImportDefinition(ComposablePartDefinition partDefinition, IDictionary<string, object> import) {
+return ReflectionModelServices.CreateImportDefinition(new LazyMemberInfo(MemberTypes.Property, () => ((IDictionary<string, object>)import["Accessors"]).Values.Cast<IDictionary<string, object>>().Select(accessor => Assembly.Load((string)((IDictionary<string, object>)accessor["Assembly"])["FullName"]).ManifestModule.ResolveMethod((int)accessor["MetadataToken"])).ToArray()), (string)import["ContractName"], (string)import["RequiredTypeIdentity"], null, ImportCardinality.ExactlyOne, false, CreationPolicy.Any, partDefinition as ICompositionElement);
+}
+}
 public static class EntryPoint {
 public static string GetRootStub() {
 // Names the cache root by the same "0" suffix these generated classes carry.
