@@ -20,7 +20,7 @@ CachingStub0.CreateImportDefinition(partDefinition, StandardDictionaryGeneratorS
 }
 }
 /// <summary>
-/// Builds a stored metadata dictionary; the letter is the count of key and value pairs, kept in order.
+/// Builds a stored metadata dictionary: c from two key and value pairs, d from three, kept in order.
 /// </summary>
 internal static class StandardDictionaryGeneratorStub {
 internal static IDictionary<string, object> c(string key0, object value0, string key1, object value1) {
